@@ -20,6 +20,11 @@ public class IPhoneXFitter : MonoBehaviour
    Vector2 minOffset = Vector2.zero;
    Vector2 maxOffset = Vector2.zero;
 
+   void Start()
+   {
+      SetRect();
+   }
+
    /// <summary>
    /// Insets rootRect from its parent's edges by the four serialized margins.
    /// </summary>
