@@ -11,6 +11,7 @@ public static class Scenes
 	{
 		Engine.AddScene("Splashscreen", Splashscreen);
 		Engine.AddScene("Preloader", Preloader);
+		Engine.AddScene("Intro", Intro);
 		Engine.AddScene("Menu", Menu);
 		Engine.AddScene("Game", Game);
 	}
@@ -23,6 +24,15 @@ public static class Scenes
 		return go.AddComponent<T>();
 	}
 
+	/// <summary>Makes a GameObject under parent, active or not.</summary>
+	static GameObject Child(string name, Transform parent, bool active = true)
+	{
+		GameObject go = new GameObject(name);
+		go.transform.SetParent(parent);
+		go.SetActive(active);
+		return go;
+	}
+
 	/// <summary>The managers every scene relies on, made once and kept across scene loads.</summary>
 	static void Persistent()
 	{
@@ -30,7 +40,40 @@ public static class Scenes
 			return;
 		GameObject managers = new GameObject("Managers");
 		Object.DontDestroyOnLoad(managers);
-		Add<RealTime>("RealTime", managers.transform);
+		Transform m = managers.transform;
+		Add<RealTime>("RealTime", m);
+		Add<GameManager>("GameManager", m);
+		Add<AudioManager>("AudioManager", m);
+		Add<TransitionManager>("TransitionManager", m);
+		Add<PlayerActionTracker>("PlayerActionTracker", m);
+		Add<PlayFabManager>("PlayFabManager", m);
+		Add<ServerTime>("ServerTime", m);
+		Add<PlayerDataManager>("PlayerDataManager", m);
+		Add<PartyDataManager>("PartyDataManager", m);
+		Add<CharacterDataManager>("CharacterDataManager", m);
+		Add<TechDataManager>("TechDataManager", m);
+		Add<LootDataManager>("LootDataManager", m);
+		Add<ArtifactDataManager>("ArtifactDataManager", m);
+		Add<DailyTaskManager>("DailyTaskManager", m);
+		Add<KTPlayManager>("KTPlayManager", m);
+		Add<GameServicesManager>("GameServicesManager", m);
+		Add<GameServicesReporter>("GameServicesReporter", m);
+		Add<FeedbackMailer>("FeedbackMailer", m);
+
+		BusyScreen busy = Add<BusyScreen>("BusyScreen", m);
+		busy.overlay = Child("Overlay", busy.transform, false);
+
+		GenericPromptManager prompt = Add<GenericPromptManager>("GenericPrompt", m);
+		prompt.promptMenu = Child("PromptMenu", prompt.transform, false);
+		prompt.titleLabel = Add<Text>("Title", prompt.promptMenu.transform);
+		prompt.messageLabel = Add<Text>("Message", prompt.promptMenu.transform);
+		prompt.valueLabel = Add<Text>("Value", prompt.promptMenu.transform);
+		prompt.cancelButton = Child("CancelButton", prompt.promptMenu.transform);
+
+		PushNotificationRenderer banner = Add<PushNotificationRenderer>("PushNotification", m);
+		Set(banner, "anim", banner.gameObject.AddComponent<Animator>());
+		Set(banner, "notificationLabel", Add<Text>("Label", banner.transform));
+		Set(Add<ApplePushNotificationsManager>("PushNotifications", m), "notificationRenderer", banner);
 	}
 
 	static void Splashscreen()
@@ -39,6 +82,14 @@ public static class Scenes
 	}
 
 	static void Preloader()
+	{
+		Persistent();
+		Preloader preloader = Add<Preloader>("Preloader");
+		preloader.initLaunchCanvas = Child("InitLaunchCanvas", preloader.transform, false);
+		preloader.fakeLoaderGroup = Child("FakeLoader", preloader.transform, false);
+	}
+
+	static void Intro()
 	{
 		Persistent();
 	}
@@ -75,6 +126,8 @@ public static class Scenes
 
 		PodPilot pilot = Add<PodPilot>("PodPilot");
 		pilot.anim = pilot.gameObject.AddComponent<Animator>();
+
+		Set(Add<SupportIDRenderer>("SupportID", canvas), "label", Add<Text>("SupportIDLabel", canvas));
 	}
 
 	static void Game()

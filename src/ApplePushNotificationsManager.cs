@@ -3,6 +3,7 @@ using System.Security.Cryptography;
 
 using PlayFab;
 using PlayFab.ClientModels;
+using UnityEngine.iOS;
 
 public class ApplePushNotificationsManager : MonoBehaviour
 {
@@ -30,9 +31,11 @@ public class ApplePushNotificationsManager : MonoBehaviour
 
     void OnEnable()
     {
+        PlayerActionTracker.OnPlayerAction += HandlePlayerAction;
     }
     void OnDisable()
     {
+        PlayerActionTracker.OnPlayerAction -= HandlePlayerAction;
     }
 
     // Use this for initialization
@@ -46,12 +49,24 @@ public class ApplePushNotificationsManager : MonoBehaviour
         // Only players strictly past the event progress threshold qualify.
         if (PlayerDataManager.Instance.GetPlayerProgress() > GameSettings.allowEventAtProgress)
         {
-
+            NotificationServices.RegisterForNotifications(NotificationType.Alert | NotificationType.Badge | NotificationType.Sound, true);
+            RegisterPlayFabPushNotifications();
         }
     }
 
+    /// <summary>
+    /// Sends the device token, as hex, to PlayFab; nothing is sent before the device has one.
+    /// </summary>
     void RegisterPlayFabPushNotifications()
     {
+        byte[] token = NotificationServices.deviceToken;
+        if (token == null)
+            return;
+
+        PlayFabClientAPI.RegisterForIOSPushNotification(
+            new RegisterForIOSPushNotificationRequest { DeviceToken = System.BitConverter.ToString(token).Replace("-", "") },
+            result => Debug.Log("Push notifications registered with PlayFab"),
+            error => Debug.LogWarning("Push registration failed: " + error.ErrorMessage));
     }
 
     void HandlePlayerAction(PlayerAction action, string[] param)
@@ -65,5 +80,10 @@ public class ApplePushNotificationsManager : MonoBehaviour
 
     public void GetAppleNotifications()
     {
+        foreach (RemoteNotification notification in NotificationServices.remoteNotifications)
+        {
+            notificationRenderer.ShowNotification(notification.alertBody);
+        }
+        NotificationServices.ClearRemoteNotifications();
     }
 }

@@ -190,7 +190,7 @@ public class PlayFabManager : MonoBehaviour {
         if (OnPlayerLoggedIn != null)
             OnPlayerLoggedIn.Invoke();
 
-        AndroidPushNotificationsManager.Instance.RegisterPushNotifications();
+        ApplePushNotificationsManager.Instance.RegisterPushNotifications();
 
         if (LoginCallback != null)
             LoginCallback.Invoke(true);

@@ -192,6 +192,7 @@ namespace UnityEngine
 			}
 			foreach (GameObject go in objects.Where(o => o.transform.parent == null).ToList())
 				Activate(go);
+			SceneManagement.SceneManager.Loaded(name);
 		}
 
 		internal static Object Load(string path)

@@ -282,6 +282,12 @@ namespace UnityEngine
 			return this.tag == tag;
 		}
 
+		/// <summary>The first live object of that name.</summary>
+		public static GameObject Find(string name)
+		{
+			return Engine.objects.Find(go => go.name == name && go.activeInHierarchy);
+		}
+
 		public T GetComponent<T>()
 		{
 			foreach (Component c in components)

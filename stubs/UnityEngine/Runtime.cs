@@ -135,6 +135,22 @@ namespace UnityEngine
 			prefs[key] = value;
 		}
 
+		public static string GetString(string key, string defaultValue = "")
+		{
+			object v;
+			return prefs.TryGetValue(key, out v) && v is string text ? text : defaultValue;
+		}
+
+		public static void SetString(string key, string value)
+		{
+			prefs[key] = value;
+		}
+
+		public static void DeleteKey(string key)
+		{
+			prefs.Remove(key);
+		}
+
 		public static bool HasKey(string key)
 		{
 			return prefs.ContainsKey(key);
@@ -149,6 +165,11 @@ namespace UnityEngine
 	public static class JsonUtility
 	{
 		static readonly JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true };
+
+		public static string ToJson(object obj)
+		{
+			return JsonSerializer.Serialize(obj, obj.GetType(), options);
+		}
 
 		public static T FromJson<T>(string json)
 		{
@@ -256,15 +277,36 @@ namespace UnityEngine
 	}
 }
 
+namespace UnityEngine.Events
+{
+	public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
+}
+
 namespace UnityEngine.SceneManagement
 {
+	using UnityEngine.Events;
+
 	public struct Scene
 	{
 		public string name { get; internal set; }
 	}
 
+	public enum LoadSceneMode
+	{
+		Single,
+		Additive
+	}
+
 	public class SceneManager
 	{
+		/// <summary>Raised once a loaded scene's objects are awake.</summary>
+		public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
+
+		internal static void Loaded(string name)
+		{
+			sceneLoaded?.Invoke(new Scene { name = name }, LoadSceneMode.Single);
+		}
+
 		public static Scene GetActiveScene()
 		{
 			return new Scene { name = Engine.activeScene };
