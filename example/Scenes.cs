@@ -4,7 +4,7 @@ using PathologicalGames;
 using UnityEngine;
 using UnityEngine.UI;
 
-public static class Scenes
+public static partial class Scenes
 {
 	/// <summary>Registers every scene the game loads.</summary>
 	public static void Register()
@@ -128,15 +128,6 @@ public static class Scenes
 		pilot.anim = pilot.gameObject.AddComponent<Animator>();
 
 		Set(Add<SupportIDRenderer>("SupportID", canvas), "label", Add<Text>("SupportIDLabel", canvas));
-	}
-
-	static void Game()
-	{
-		Persistent();
-		SpawnPool effects = PoolManager.Pools.Create("Effects");
-		Shield shield = Add<Shield>("Shield");
-		shield.shieldValueLabel = Add<Text>("ShieldValue", shield.transform);
-		effects.AddPrefab(shield.transform);
 	}
 
 	/// <summary>Sets a serialized private field, as the scene file would.</summary>

@@ -5,4 +5,19 @@
 public class Character
 {
 	public string name;
+	public float energy;
+	public float superValue;
+	public int shock;
+	public int burn;
+	public int cryo;
+	public int acid;
+	public int level = 1;
+	public int hp;
+	public int attack;
+	public string super;
+
+	public Character CloneCharacter()
+	{
+		return (Character)MemberwiseClone();
+	}
 }

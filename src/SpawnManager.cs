@@ -1041,6 +1041,8 @@ public class SpawnManager : MonoBehaviour
             if (co.coordinates.row == 7)
             {
                 blockList[i].GetComponent<Block>().HostileExplosion();
+                // The exploded block has left blockList, so the next block now has this index.
+                i--;
             }
             else
             {
@@ -1152,7 +1154,7 @@ public class SpawnManager : MonoBehaviour
     /// </summary>
     void SpawnShiftyBlock()
     {
-        for (int i = 0; i < shiftyBlockList.Count; i++)
+        for (int i = shiftyBlockList.Count - 1; i >= 0; i--)
         {
             shiftyBlockList[i].GetComponent<TileCharacter>().Despawn();
         }
