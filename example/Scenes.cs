@@ -74,6 +74,17 @@ public static class Scenes
 		Set(banner, "anim", banner.gameObject.AddComponent<Animator>());
 		Set(banner, "notificationLabel", Add<Text>("Label", banner.transform));
 		Set(Add<ApplePushNotificationsManager>("PushNotifications", m), "notificationRenderer", banner);
+
+		PlayerResourcesRenderer resources = Add<PlayerResourcesRenderer>("PlayerResources", m);
+		resources.staminaLabel = Add<Text>("Stamina", resources.transform);
+		resources.specialStaminaLabel = Add<Text>("SpecialStamina", resources.transform);
+		resources.crystalLabel = Add<Text>("Crystal", resources.transform);
+		resources.staminaTimerLabel = Child("StaminaTimer", resources.transform, false).AddComponent<Text>();
+		resources.specialStaminaTimerLabel = Child("SpecialStaminaTimer", resources.transform, false).AddComponent<Text>();
+		Add<SpecialEventManager>("SpecialEventManager", m);
+		Add<AnalyticsManager>("AnalyticsManager", m);
+		Add<PurchaseValidator>("PurchaseValidator", m);
+		Add<StaminaManager>("StaminaManager", m).playerResourcesRenderer = resources;
 	}
 
 	static void Splashscreen()
@@ -128,6 +139,9 @@ public static class Scenes
 		pilot.anim = pilot.gameObject.AddComponent<Animator>();
 
 		Set(Add<SupportIDRenderer>("SupportID", canvas), "label", Add<Text>("SupportIDLabel", canvas));
+
+		MenuEventManager menuEvents = Add<MenuEventManager>("MenuEvents", canvas);
+		menuEvents.menus = new[] { Child("PurchaseMenu", menuEvents.transform, false) };
 	}
 
 	static void Game()

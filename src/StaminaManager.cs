@@ -210,7 +210,7 @@ public class StaminaManager : MonoBehaviour
 		if(cost > stamina)
 		{
 			AudioManager.Instance.Play("event:/UI/Error", 0);
-            string msg = PromptsDB.Instance.GetRow(PromptsDB.rowIds.NoStamina).GetStringDataByIndex(GameManager.language);
+            string msg = string.Format(PromptsDB.Instance.GetRow(PromptsDB.rowIds.NoStamina).GetStringDataByIndex(GameManager.language), refillCost);
             // The sheet text holds a literal backslash-n for each line break.
             msg = msg.Replace("\\n", Environment.NewLine);
             GenericPromptData data = new GenericPromptData(PromptsDB.Instance.GetRow(PromptsDB.rowIds.UhOh).GetStringDataByIndex(GameManager.language),

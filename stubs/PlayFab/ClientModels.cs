@@ -120,4 +120,59 @@ namespace PlayFab.ClientModels
 	public class RegisterForIOSPushNotificationResult
 	{
 	}
+
+	public class ExecuteCloudScriptRequest
+	{
+		public string FunctionName;
+		public object FunctionParameter;
+		public bool? GeneratePlayStreamEvent;
+	}
+
+	public class ExecuteCloudScriptResult
+	{
+		public object FunctionResult;
+	}
+
+	public class ValidateGooglePlayPurchaseRequest
+	{
+		public string CurrencyCode;
+		public uint? PurchasePrice;
+		public string ReceiptJson;
+		public string Signature;
+	}
+
+	public class ValidateGooglePlayPurchaseResult
+	{
+	}
+
+	public class GetPlayerStatisticsRequest
+	{
+		public List<string> StatisticNames;
+	}
+
+	public class GetPlayerStatisticsResult
+	{
+		public List<StatisticValue> Statistics;
+	}
+
+	public class StatisticValue
+	{
+		public string StatisticName;
+		public int Value;
+	}
+
+	public class UpdatePlayerStatisticsRequest
+	{
+		public List<StatisticUpdate> Statistics;
+	}
+
+	public class UpdatePlayerStatisticsResult
+	{
+	}
+
+	public class StatisticUpdate
+	{
+		public string StatisticName;
+		public int Value;
+	}
 }

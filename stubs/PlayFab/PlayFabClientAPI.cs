@@ -2,8 +2,10 @@
 // (PlayFabServer.cs) instead of PlayFab's web service.
 using System;
 using System.Collections.Generic;
+using System.Text.Json;
 using PlayFab.ClientModels;
 using UnityEngine;
+using UnityEngine.Purchasing;
 
 namespace PlayFab
 {
@@ -102,6 +104,50 @@ namespace PlayFab
 				PlayFabServer.Require(!string.IsNullOrEmpty(request.DeviceToken), "Invalid input parameters");
 				PlayFabServer.current.PushToken = request.DeviceToken;
 				return new RegisterForIOSPushNotificationResult();
+			}, resultCallback, errorCallback);
+		}
+
+		/// <summary>Runs a cloud script: only ValidateTransactions is on the server.</summary>
+		public static void ExecuteCloudScript(ExecuteCloudScriptRequest request, Action<ExecuteCloudScriptResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+		{
+			PlayFabServer.Answer(() =>
+			{
+				PlayFabServer.Require(request.FunctionName == "ValidateTransactions", "Cloud script function not found: " + request.FunctionName);
+				string orderId = JsonSerializer.SerializeToElement(request.FunctionParameter).GetProperty("transactionOrderID").GetString();
+				return new ExecuteCloudScriptResult { FunctionResult = PlayFabServer.current.PaidOrders.Contains(orderId) };
+			}, resultCallback, errorCallback);
+		}
+
+		public static void ValidateGooglePlayPurchase(ValidateGooglePlayPurchaseRequest request, Action<ValidateGooglePlayPurchaseResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+		{
+			PlayFabServer.Answer(() =>
+			{
+				PlayFabServer.Require(Billing.IsPaid(request.ReceiptJson), "Invalid receipt");
+				PlayFabServer.current.PaidOrders.Add(JsonDocument.Parse(request.ReceiptJson).RootElement.GetProperty("orderId").GetString());
+				return new ValidateGooglePlayPurchaseResult();
+			}, resultCallback, errorCallback);
+		}
+
+		public static void GetPlayerStatistics(GetPlayerStatisticsRequest request, Action<GetPlayerStatisticsResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+		{
+			PlayFabServer.Answer(() =>
+			{
+				GetPlayerStatisticsResult result = new GetPlayerStatisticsResult { Statistics = new List<StatisticValue>() };
+				foreach (KeyValuePair<string, int> pair in PlayFabServer.current.Statistics)
+					if (request.StatisticNames == null || request.StatisticNames.Contains(pair.Key))
+						result.Statistics.Add(new StatisticValue { StatisticName = pair.Key, Value = pair.Value });
+				return result;
+			}, resultCallback, errorCallback);
+		}
+
+		/// <summary>Sets each statistic to the value sent (PlayFab's default aggregation, "Last").</summary>
+		public static void UpdatePlayerStatistics(UpdatePlayerStatisticsRequest request, Action<UpdatePlayerStatisticsResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+		{
+			PlayFabServer.Answer(() =>
+			{
+				foreach (StatisticUpdate update in request.Statistics)
+					PlayFabServer.current.Statistics[update.StatisticName] = update.Value;
+				return new UpdatePlayerStatisticsResult();
 			}, resultCallback, errorCallback);
 		}
 	}

@@ -1,8 +1,9 @@
 // Stand-in for PlayFab's server (a game's cloud backend, which cannot be reached here): an
 // in-memory server in the same process that answers the client API at once. Accounts are made on
 // first login by device id, custom id or Google auth code; each keeps its user data, display name,
-// links, push token and statistics. It refuses what the real service would: an empty id, an
-// unknown account, a call made before login, no connection.
+// links, push token, statistics and the orders whose purchase it validated as paid (which the one
+// cloud script, ValidateTransactions, answers about). It refuses what the real service would: an
+// empty id, an unknown account, a call made before login, no connection, an unpaid receipt.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -20,6 +21,9 @@ namespace PlayFab
 			public readonly List<string> CustomIds = new List<string>();
 			public readonly List<string> GoogleIds = new List<string>();
 			public string PushToken;
+			public readonly Dictionary<string, int> Statistics = new Dictionary<string, int>();
+			/// <summary>The order ids of the Google Play purchases validated as paid.</summary>
+			public readonly List<string> PaidOrders = new List<string>();
 		}
 
 		public static readonly List<Account> Accounts = new List<Account>();
