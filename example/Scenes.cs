@@ -1,5 +1,6 @@
 // The host's part of the engine: engine scenes and prefabs are not written, so each scene the game
 // loads is built here in code, with the game's real components wired as the scene would hold them.
+using System.Collections.Generic;
 using PathologicalGames;
 using UnityEngine;
 using UnityEngine.UI;
@@ -92,6 +93,36 @@ public static class Scenes
 	static void Intro()
 	{
 		Persistent();
+		LevelData level = ScriptableObject.CreateInstance<LevelData>();
+		level.name = "C0L1";
+		Set(Story("IntroStory"), "levelData", level);
+		Set(Add<Intro>("Intro"), "levelData", level);
+	}
+
+	/// <summary>A story of three scenes, hidden until its transition's animation event shows one.</summary>
+	static StoryController Story(string name, Transform parent = null)
+	{
+		StoryController story = Add<StoryController>(name, parent);
+		GameObject[] scenes = new GameObject[3];
+		for (int i = 0; i < scenes.Length; i++)
+			scenes[i] = Child("Scene" + i, story.transform, false);
+		Set(story, "scenes", scenes);
+		Set(story, "transitionAnim", story.gameObject.AddComponent<Animator>());
+		return story;
+	}
+
+	/// <summary>A hero card: its name, its details, a glow and a lock cover (both off).</summary>
+	static HeroCard Card(string name, Transform parent)
+	{
+		HeroCard card = Add<RectTransform>(name, parent).gameObject.AddComponent<HeroCard>();
+		LayoutElement layout = card.gameObject.AddComponent<LayoutElement>();
+		layout.preferredWidth = 200f;
+		layout.preferredHeight = 280f;
+		card.nameLabel = Add<Text>("Name", card.transform);
+		card.details = Child("Details", card.transform);
+		card.glow = Child("Glow", card.transform, false);
+		card.lockCover = Child("Lock", card.transform, false);
+		return card;
 	}
 
 	static void Menu()
@@ -128,6 +159,57 @@ public static class Scenes
 		pilot.anim = pilot.gameObject.AddComponent<Animator>();
 
 		Set(Add<SupportIDRenderer>("SupportID", canvas), "label", Add<Text>("SupportIDLabel", canvas));
+
+		// Built before the scroll, so the scroll's handler finds it awake.
+		DialogMenu dialog = Add<DialogMenu>("DialogMenu", canvas);
+		dialog.menu = Child("Dialog", dialog.transform, false);
+
+		ScrollHandler scroll = Add<ScrollHandler>("MenuScroll", canvas);
+		scroll.scrollRect = scroll.gameObject.AddComponent<ScrollRect>();
+		scroll.scrollSwipeManager = scroll.gameObject.AddComponent<ScrollSwipeManager>();
+
+		// The hero panel: the team slots and the collection in its main view, the assign view
+		// over it, and the drag card that carries a hero onto a slot.
+		HeroPanelManager panel = Add<HeroPanelManager>("HeroPanel", canvas);
+		panel.mainView = Child("MainView", panel.transform);
+		panel.assignView = Child("AssignView", panel.transform, false);
+		panel.collectionCard = Card("HeroCard", panel.transform);
+		panel.collectionCard.gameObject.SetActive(false);
+		panel.collection = Child("Collection", panel.mainView.transform).transform;
+		panel.teamCardList = new List<HeroCard>();
+		for (int i = 0; i < 3; i++)
+		{
+			panel.teamCardList.Add(Card("TeamSlot" + i, panel.mainView.transform));
+			panel.teamCardList[i].transform.position = new Vector3(240f + 300f * i, 1200f, 0f);
+		}
+		AssignmentCard drag = Add<RectTransform>("AssignmentCard", panel.transform).gameObject.AddComponent<AssignmentCard>();
+		drag.originalCard = panel.collectionCard;
+		drag.origin = Add<RectTransform>("CardOrigin", panel.transform);
+		drag.origin.anchoredPosition = new Vector2(540f, 400f);
+		drag.origin.position = drag.transform.position = new Vector3(540f, 400f, 0f);
+
+		Dropdown sort = Add<Dropdown>("SortDropdown", panel.mainView.transform);
+		sort.captionText = Add<Text>("Caption", sort.transform);
+		for (int i = 0; i < 11; i++)
+			sort.options.Add(new Dropdown.OptionData());
+		sort.gameObject.AddComponent<DropdownLocalizer>().dropdown = sort;
+
+		CanvasGroupController hub = Add<CanvasGroupController>("HubButtons", canvas);
+		Set(hub, "canvasGroup", hub.gameObject.AddComponent<CanvasGroup>());
+		hub.showOnEvents = new[] { PlayerAction.OnLoadedMainHubWithoutEvents };
+		hub.hideOnEvents = new[] { PlayerAction.OnViewPartyMenu, PlayerAction.OnViewDailyRewardPage };
+
+		Add<AudioTrigger>("AudioTrigger", canvas);
+
+		PuffAvatar puff = Add<PuffAvatar>("Puff", canvas);
+		puff.darkScreen = new[] { Child("DarkScreenTop", puff.transform, false), Child("DarkScreenBottom", puff.transform, false) };
+		puff.flasher = Add<CharacterFlasher>("Flasher", puff.transform);
+		puff.flasher.flash = Child("Flash", puff.flasher.transform, false);
+
+		// Shown when a season ends; storyScene 1 is SeasonEnd.
+		StoryController seasonEnd = Story("SeasonEndStory", canvas);
+		Set(seasonEnd, "storyScene", 1);
+		seasonEnd.gameObject.SetActive(false);
 	}
 
 	static void Game()

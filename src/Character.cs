@@ -5,4 +5,24 @@
 public class Character
 {
 	public string name;
+	/// <summary>
+	/// The super meter.
+	/// </summary>
+	public float energy;
+	/// <summary>
+	/// The strength of its super; elemental supers turn it into a whole status amount.
+	/// </summary>
+	public float superValue;
+	public int shock;
+	public int burn;
+	public int cryo;
+	public int acid;
+
+	/// <summary>
+	/// A member-wise copy, so every field is copied, those added later too.
+	/// </summary>
+	public Character CloneCharacter()
+	{
+		return (Character)MemberwiseClone();
+	}
 }

@@ -20,4 +20,9 @@ public class CharacterDataManager : CloudDataManager<CharacterDataManager, Chara
 	{
 		LoadFromCloud();
 	}
+
+	public List<Character> GetHeroes()
+	{
+		return data.heroes;
+	}
 }
