@@ -33,7 +33,8 @@ public static partial class Scenes
 		Add<PlayerController>("PlayerController");
 		Add<AbilityManager>("AbilityManager");
 		Add<GameConfig>("GameConfig");
-		Add<DialogMenu>("DialogMenu");
+		DialogMenu dialog = Add<DialogMenu>("DialogMenu");
+		dialog.menu = Child("Dialog", dialog.transform, false);
 
 		Transform hud = new GameObject("HUD").transform;
 		WaveAnnouncerManager announcer = Add<WaveAnnouncerManager>("WaveAnnouncer", hud);
@@ -60,7 +61,7 @@ public static partial class Scenes
 			pod.transform.position = new Vector3(2f * i - 2f, 1f, 0f);
 			pod.root = Child("Root", pod.transform).transform;
 			team.warPods[i] = pod;
-			team.heroCards[i] = Add<HeroCard>("HeroCard" + i, hud);
+			team.heroCards[i] = Card("HeroCard" + i, hud);
 		}
 	}
 
@@ -73,6 +74,7 @@ public static partial class Scenes
 		fighter.gameObject.AddComponent<Collider2D>().radius = 0.45f;
 		fighter.center = Child("Center", fighter.transform).transform;
 		fighter.flasher = fighter.gameObject.AddComponent<CharacterFlasher>();
+		fighter.flasher.flash = Child("Flash", fighter.transform, false);
 		return fighter;
 	}
 

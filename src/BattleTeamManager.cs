@@ -31,7 +31,7 @@ public class BattleTeamManager : MonoBehaviour
 		List<string> party = PartyDataManager.Instance.GetActivePartyData().party0;
 		for (int i = 0; i < warPods.Length; i++)
 		{
-			Character hero = CharacterDataManager.Instance.GetHero(party[i]);
+			Character hero = CharacterDataManager.Instance.GetHeroes().Find(h => h.name == party[i]);
 			if (hero == null)
 			{
 				warPods[i].name = "DummyPod";

@@ -21,11 +21,8 @@ public class CharacterDataManager : CloudDataManager<CharacterDataManager, Chara
 		LoadFromCloud();
 	}
 
-	/// <summary>
-	/// The player's hero of that name, or null.
-	/// </summary>
-	public Character GetHero(string heroName)
+	public List<Character> GetHeroes()
 	{
-		return data.heroes.Find(hero => hero.name == heroName);
+		return data.heroes;
 	}
 }

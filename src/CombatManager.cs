@@ -15,7 +15,7 @@ public class CombatManager : MonoBehaviour
 	public int currentDangerLevel;
 	public int totalPlayerTurnsTakenThisWave;
 	public float nextWaveDelay = 1.5f;
-	WarPod lastActiveWarPod;
+	public WarPod lastActiveWarPod;
 
 	void Awake()
 	{

@@ -716,7 +716,8 @@ public class SpawnManager : MonoBehaviour
             // Set up the boss queue.
             InitializeBossQueue();
 
-            int previousWave = currentWave;
+            // EndWave has already moved currentWave past the wave just played.
+            int previousWave = currentWave - 1;
 
             // Rerolls until the wave differs from the one just played, so the same layout never
             // repeats twice in a row.

@@ -4,8 +4,8 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>Waves and rounds on the grid, in the Game scene.</summary>
-public class CombatTests : SceneTest
+/// <summary>A battle in the Game scene.</summary>
+public abstract class BattleTest : SceneTest
 {
 	/// <summary>Loads the Game scene on a level of that mode and lets the first wave spawn.</summary>
 	protected static SpawnManager StartBattle(GamePlayType mode = GamePlayType.Cascade, string code = "C0L1")
@@ -21,7 +21,11 @@ public class CombatTests : SceneTest
 	{
 		return spawn.enemyList.Cast<CombatObject>().Concat(spawn.GetBlockList().Select(t => t.GetComponent<CombatObject>())).ToList();
 	}
+}
 
+/// <summary>Waves on the grid.</summary>
+public class CombatTests : BattleTest
+{
 	[Fact]
 	public void AWavePlacesItsPiecesOnFreeCellsAtTheirLevelAndRaisesItsEvent()
 	{
@@ -36,7 +40,7 @@ public class CombatTests : SceneTest
 		Assert.Null(spawn.transform.Find("ShiftyBlock"));
 
 		Assert.Equal(2, spawn.enemyList.Count);
-		Assert.Equal(8, spawn.GetBlockList().Count(t => t.name != "BoomBlock"));
+		Assert.Equal(8, spawn.GetBlockList().Count);
 		List<CombatObject> pieces = Pieces(spawn);
 		Assert.Equal(pieces.Count, pieces.Select(p => p.coordinates.row * 7 + p.coordinates.col).Distinct().Count());
 		foreach (CombatObject piece in pieces)
@@ -45,7 +49,9 @@ public class CombatTests : SceneTest
 			Assert.Equal(Scenes.CellPosition(piece.coordinates.row, piece.coordinates.col), piece.transform.position);
 			Assert.False(spawn.GetCellAvailability(piece.coordinates.row, piece.coordinates.col));
 		}
-		Assert.Equal(42 - pieces.Count, Enumerable.Range(0, 42).Count(i => spawn.GetCellAvailability(i / 7, i % 7)));
+		Transform specials = spawn.transform.Find("BoomBlock");
+		int boomBlocks = Enumerable.Range(0, specials.childCount).Count(i => specials.GetChild(i).gameObject.activeSelf);
+		Assert.Equal(42 - pieces.Count - boomBlocks, Enumerable.Range(0, 42).Count(i => spawn.GetCellAvailability(i / 7, i % 7)));
 		Assert.All(spawn.enemyList, e => Assert.Equal(1, e.GetCharacterLevel()));
 	}
 

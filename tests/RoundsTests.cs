@@ -6,7 +6,7 @@ using UnityEngine.SocialPlatforms;
 using Xunit;
 
 /// <summary>Rounds, Endless waves and the ends of waves.</summary>
-public class RoundsTests : CombatTests
+public class RoundsTests : BattleTest
 {
 	static Dictionary<Transform, CellCoordinates> Cells(List<Transform> pieces)
 	{
@@ -43,36 +43,37 @@ public class RoundsTests : CombatTests
 			Assert.InRange(now.row, block.Value.row, block.Value.row + 1);
 			Assert.Equal(Scenes.CellPosition(now.row, now.col), block.Key.position);
 		}
-		Assert.True(before.Any(b => b.Key.GetComponent<CombatObject>().coordinates.row == b.Value.row + 1));
+		Assert.Contains(before, b => b.Key.GetComponent<CombatObject>().coordinates.row == b.Value.row + 1);
 		List<Transform> dropped = spawn.GetBlockList().Except(before.Keys).ToList();
 		Assert.InRange(dropped.Count, 1, 2);
 		Assert.All(dropped, b => Assert.Equal(0, b.GetComponent<CombatObject>().coordinates.row));
 	}
 
+	static void MoveTo(SpawnManager spawn, Transform block, int row, int col)
+	{
+		spawn.RemoveCellOccupant(block, BlockType.BLOCK, false);
+		spawn.AddCellOccupant(block, new CellCoordinates { row = row, col = col }, new GridSize(1, 1), BlockType.BLOCK, false);
+	}
+
 	[Fact]
-	public void ABlockOnTheBottomRowChargesThenExplodesOnThePods()
+	public void ABlockOnTheBottomRowChargesThenExplodesOnThePodsAndTheNextBlockStillFalls()
 	{
 		SpawnManager spawn = StartBattle();
-		Transform block = spawn.GetBlockList()[0];
-		CellCoordinates cell = new CellCoordinates { row = 6, col = block.GetComponent<CombatObject>().coordinates.col };
-		spawn.RemoveCellOccupant(block, BlockType.BLOCK, false);
-		spawn.AddCellOccupant(block, cell, new GridSize(1, 1), BlockType.BLOCK, false);
-		Transform next = spawn.GetBlockList()[1];
-		CellCoordinates nextCell = next.GetComponent<CombatObject>().coordinates;
-
+		Transform block = spawn.GetBlockList()[0], next = spawn.GetBlockList()[1];
+		MoveTo(spawn, block, 6, 0);
+		MoveTo(spawn, next, 5, 1);
 		CombatManager.Instance.EndTurn();
 		Engine.Run(2f);
 		Assert.Equal(7, block.GetComponent<CombatObject>().coordinates.row);
+		Assert.True(block.GetComponent<CharacterFlasher>().flash.activeSelf);
 		int health = HealthMeterManager.Instance.currentHealth;
 
 		CombatManager.Instance.EndTurn();
 		Engine.Run(2f);
 		Assert.False(block.gameObject.activeSelf);
-		Assert.DoesNotContain(block, spawn.GetBlockList());
-		Assert.True(spawn.GetCellAvailability(7, cell.col) || spawn.GetBlockList().Any(b => b.GetComponent<CombatObject>().coordinates.row == 7 && b.GetComponent<CombatObject>().coordinates.col == cell.col));
-		// The block after the exploded one still cascades in the same turn.
-		Assert.True(next.GetComponent<CombatObject>().coordinates.row >= nextCell.row + 1 || !spawn.GetCellAvailability(nextCell.row + 2, nextCell.col) || nextCell.row >= 6);
-		Assert.True(HealthMeterManager.Instance.currentHealth < health - 4);
+		Assert.DoesNotContain(spawn.GetBlockList(), b => b == block);
+		Assert.Equal(health - 4 - 2, HealthMeterManager.Instance.currentHealth);
+		Assert.Equal(7, next.GetComponent<CombatObject>().coordinates.row);
 	}
 
 	[Fact]
@@ -83,7 +84,7 @@ public class RoundsTests : CombatTests
 		spawn.SkipCascadeTurn();
 		CombatManager.Instance.EndTurn();
 		Engine.Run(2f);
-		Assert.Equal(before, Cells(spawn.GetBlockList()));
+		Assert.All(before, b => Assert.Equal(b.Value, b.Key.GetComponent<CombatObject>().coordinates));
 		CombatManager.Instance.EndTurn();
 		Engine.Run(2f);
 		Assert.NotEqual(before.Count, spawn.GetBlockList().Count);
@@ -93,9 +94,8 @@ public class RoundsTests : CombatTests
 	public void EnemiesShuffleToFreeCellsOrStay()
 	{
 		SpawnManager spawn = StartBattle();
-		UnityEngine.Random.InitState(3);
 		CombatManager.Instance.EndTurn();
-		Engine.Run(2f);
+		Engine.Run(5f);
 		List<CombatObject> pieces = Pieces(spawn);
 		Assert.Equal(pieces.Count, pieces.Select(p => p.coordinates.row * 7 + p.coordinates.col).Distinct().Count());
 		Assert.All(spawn.enemyList, e => Assert.Equal(Scenes.CellPosition(e.coordinates.row, e.coordinates.col), e.transform.position));

@@ -449,11 +449,22 @@ namespace UnityEngine
 			{
 				foreach (FieldInfo f in t.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
 				{
-					if (!f.IsPublic && !f.IsDefined(typeof(SerializeField)) || f.IsNotSerialized)
+					if (!f.IsPublic && !f.IsDefined(typeof(SerializeField)) || f.IsNotSerialized || !Serializable(f.FieldType))
 						continue;
 					f.SetValue(target, Remap(f.GetValue(source), map));
 				}
 			}
+		}
+
+		// The field types Unity serializes; a field of another type (a Dictionary, a delegate)
+		// keeps the value its constructor gave the clone.
+		static bool Serializable(Type t)
+		{
+			if (t.IsArray)
+				return Serializable(t.GetElementType());
+			if (t.IsGenericType)
+				return t.GetGenericTypeDefinition() == typeof(List<>) && Serializable(t.GetGenericArguments()[0]);
+			return t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t) || t.Namespace == "UnityEngine" || t.IsDefined(typeof(SerializableAttribute), false);
 		}
 
 		static object Remap(object value, Dictionary<object, object> map)
