@@ -67,9 +67,8 @@ public class CharacterAction : MonoBehaviour
 		combatData = data.combatData.CloneCharacter();
 		gameObject.tag = data.gameObject.tag;
 		rawDamage = 0f;
-		// The default target is the other side: the enemies for the player's pods, the pods for
-		// an enemy.
-		combatTarget = CompareTag("Player") ? SpawnManager.Instance.enemyList : BattleTeamManager.Instance.GetActivePods();
+		// The default target is the other side of the caster's.
+		combatTarget = CombatCharacter.Opponents(this);
 		targetIndex = overrideTargetIndex ?? 0;
 		this.isSureHit = isSureHit == true;
 	}

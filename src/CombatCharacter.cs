@@ -46,11 +46,19 @@ public class CombatCharacter : CombatObject
 	#region Attack
 
 	/// <summary>
+	/// The other side's fighters: the enemies for the player's side, the standing pods otherwise.
+	/// </summary>
+	public static List<CombatCharacter> Opponents(Component side)
+	{
+		return side.CompareTag("Player") ? SpawnManager.Instance.enemyList : BattleTeamManager.Instance.GetActivePods();
+	}
+
+	/// <summary>
 	/// Hits one fighter of the other side, chosen at random, with this one's attack.
 	/// </summary>
 	public virtual void Attack()
 	{
-		List<CombatCharacter> targets = CompareTag("Player") ? SpawnManager.Instance.enemyList : BattleTeamManager.Instance.GetActivePods();
+		List<CombatCharacter> targets = Opponents(this);
 		if (targets.Count == 0)
 			return;
 		HitData hitData = new HitData();
