@@ -134,6 +134,7 @@ public class PlayFabManager : MonoBehaviour {
                     TitleId = "YOUR_TITLE_ID"
                 },
                 result => {
+                    KTPlayManager.Instance.SaveKTPlayIdOnDevice(userID);
                     HandleLoginResult(initLogin, result.PlayFabId, LoginCallback);
                 }, errorCallback => {
                     HandleLoginError(errorCallback.ErrorMessage, LoginCallback);

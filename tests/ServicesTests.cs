@@ -40,7 +40,8 @@ public class ServicesTests : SceneTest
 	public void EmailUsOpensAMailWithTheEscapedSubjectAndBody()
 	{
 		SceneManager.LoadScene("Preloader");
-		PlayerPrefs.SetString("KTPlayID", "kt-10001");
+		Engine.Run(0.6f);
+		Find<Preloader>().LaunchKTPlay();
 		Find<FeedbackMailer>().EmailUs();
 		string url = Application.openedURL;
 		Assert.StartsWith("mailto:feedback@studio.example?subject=", url);

@@ -4,6 +4,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.SocialPlatforms;
 using Xunit;
+using Object = UnityEngine.Object;
 using static Google2u.PromptsDB;
 
 /// <summary>First launch and sign-in, through the Preloader scene.</summary>
@@ -171,20 +172,33 @@ public class StartupTests : SceneTest
 		Assert.Equal("Preloader", Scene());
 	}
 
-	[Theory]
-	[InlineData("kt-other", 0)]
-	[InlineData("kt-10001", 4)]
-	public void ADifferentKTPlayAccountWipesTheDeviceDataFirst(string keptId, int progressAfter)
+	/// <summary>The app starts again on the same device, with this KTPlay account signed in.</summary>
+	static void Relaunch(string ktUserId)
 	{
+		Object.Destroy(GameObject.Find("Managers"));
+		KTAccountManager.account = new KTUser { userId = ktUserId, nickname = ktUserId };
 		KTAccountManager.ShowLoginView(true, (user, error) => { });
-		PlayerPrefs.SetString("KTPlayID", keptId);
-		SaveOnDevice(new PlayerData { progress = 4 });
 		SceneManager.LoadScene("Preloader");
 		Engine.Run(0.3f);
-		Assert.Equal(progressAfter, PlayerDataManager.Instance.GetPlayerProgress());
+	}
+
+	[Fact]
+	public void TheKTPlayIdIsKeptSoTheSameAccountKeepsTheDeviceDataAndAnotherStartsNew()
+	{
+		LoadPreloader().LaunchKTPlay();
 		Assert.Equal("kt-10001", KTPlayManager.Instance.GetKTPlayIdOnDevice());
-		Assert.Contains(PlayFabServer.Accounts, a => a.CustomIds.Contains("kt-10001"));
-		Assert.Equal("Stargazer", PlayFabManager.Instance.displayName);
+		// Played offline, so only the device holds the crystals.
+		Application.internetReachability = NetworkReachability.NotReachable;
+		PlayerDataManager.Instance.SavePlayerCrystal(25, false);
+		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+
+		Relaunch("kt-10001");
+		Assert.Equal(25, PlayerDataManager.Instance.GetPlayerCrystal());
+
+		Relaunch("kt-20002");
+		Assert.Equal(0, PlayerDataManager.Instance.GetPlayerCrystal());
+		Assert.Equal("kt-20002", KTPlayManager.Instance.GetKTPlayIdOnDevice());
+		Assert.Equal("kt-20002", PlayFabManager.Instance.displayName);
 	}
 
 	#endregion
