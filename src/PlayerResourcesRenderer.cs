@@ -38,6 +38,27 @@ public class PlayerResourcesRenderer : MonoBehaviour
 
 	#region Resources
 
+	void OnEnable()
+	{
+		PlayerActionTracker.OnPlayerAction += HandlePlayerAction;
+	}
+
+	void OnDisable()
+	{
+		PlayerActionTracker.OnPlayerAction -= HandlePlayerAction;
+	}
+
+	/// <summary>
+	/// The values are shown as the menu opens; StaminaManager refreshes them after each change.
+	/// </summary>
+	void HandlePlayerAction(PlayerAction action, string[] param)
+	{
+		if (action == PlayerAction.OnLoadedMenuScene)
+		{
+			UpdateResourceRenderer();
+		}
+	}
+
 	public void UpdateResourceRenderer()
 	{
 		staminaLabel.text = PlayerDataManager.Instance.GetPlayerStamina().ToString();

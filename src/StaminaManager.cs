@@ -219,14 +219,26 @@ public class StaminaManager : MonoBehaviour
             GenericPromptManager.Instance.ShowGenericPromptMenu(data);
 			return false;
 		}
+        // A spend from a full pool starts the time to the next gain from now.
         if(isEvent == false)
         {
+            if(stamina >= PlayerDataManager.Instance.GetPlayerMaxStamina())
+            {
+                lastEvent = UnbiasedTime.Instance.Now();
+                PlayerDataManager.Instance.SaveStaminaEvent(lastEvent);
+            }
             PlayerDataManager.Instance.SaveStamina(cost, Operation.Subtract);
         }
         else
         {
+            if(stamina >= SpecialEventManager.Instance.eventData.maxSpecialStamina)
+            {
+                lastSpecialEvent = UnbiasedTime.Instance.Now();
+                PlayerDataManager.Instance.SaveSpecialStaminaEvent(lastSpecialEvent);
+            }
             PlayerDataManager.Instance.SaveSpecialStamina(cost, Operation.Subtract);
         }
+        RefreshRender();
 		return true;
 	}
 
@@ -261,6 +273,7 @@ public class StaminaManager : MonoBehaviour
                 {
                     PlayerDataManager.Instance.SaveSpecialStamina(SpecialEventManager.Instance.eventData.maxSpecialStamina, Operation.Overwrite);
                 }
+                RefreshRender();
                 GenericPromptData data = new GenericPromptData(PromptsDB.Instance.GetRow(PromptsDB.rowIds.Awesome).GetStringDataByIndex(GameManager.language),
                                                                PromptsDB.Instance.GetRow(PromptsDB.rowIds.StaminaRefilled).GetStringDataByIndex(GameManager.language),
                                                                null, batterySpriteName, PopUpColor.TEAL, ButtonOption.SINGLE, null );

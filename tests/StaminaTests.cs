@@ -74,6 +74,22 @@ public class StaminaTests : SceneTest
 		Assert.True(Renderer.specialStaminaTimerLabel.gameObject.activeSelf);
 	}
 
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void ASpendFromAFullPoolStaysSpentAndTheNextGainIsAWholeIntervalAway(bool isEvent)
+	{
+		SpecialEventData e = new SpecialEventData();
+		LoadMenu(new PlayerData { specialStamina = e.maxSpecialStamina });
+		SpecialEventManager.Instance.state = SpecialEventStatus.Active;
+		Engine.Run(1.5f);
+		Assert.True(StaminaManager.Instance.UseStamina(6, isEvent));
+		Engine.Run(3f);
+		Assert.Equal((isEvent ? e.maxSpecialStamina : GameSettings.maxStamina) - 6, isEvent ? Data.GetPlayerSpecialStamina() : Data.GetPlayerStamina());
+		TimeSpan next = TimeSpan.FromSeconds((isEvent ? e.secondsPerSpecialStaminaGain : GameSettings.secondsPerStaminaGain) - 1);
+		Assert.Equal(next.ToString("mm\\:ss"), (isEvent ? Renderer.specialStaminaTimerLabel : Renderer.staminaTimerLabel).text);
+	}
+
 	#endregion
 
 	#region Spending
@@ -93,6 +109,17 @@ public class StaminaTests : SceneTest
 		Assert.Equal(GameSettings.maxStamina, Data.GetPlayerStamina());
 		Assert.Equal(0, Data.GetPlayerCrystal());
 		Assert.Equal(Prompt(rowIds.StaminaRefilled), PromptMessage());
+		Assert.Equal(GameSettings.maxStamina.ToString(), Renderer.staminaLabel.text);
+		Assert.Equal("0", Renderer.crystalLabel.text);
+	}
+
+	[Fact]
+	public void TheLabelsShowTheCurrentValuesAsTheMenuOpensAndAfterASpend()
+	{
+		LoadMenu(new PlayerData { stamina = 12, specialStamina = 3, crystal = 25, lastStaminaEvent = SecondsAgo(10) });
+		Assert.Equal(new[] { "12", "3", "25" }, new[] { Renderer.staminaLabel.text, Renderer.specialStaminaLabel.text, Renderer.crystalLabel.text });
+		Assert.True(StaminaManager.Instance.UseStamina(2));
+		Assert.Equal("10", Renderer.staminaLabel.text);
 	}
 
 	[Theory]
