@@ -65,8 +65,14 @@ public class CombatManager : MonoBehaviour
 		PlayerController.Instance.isActiveAndReady = true;
 	}
 
+	/// <summary>
+	/// Only while the player may act; during the enemies' phase it does nothing.
+	/// </summary>
 	public void EndTurn()
 	{
+		if (!PlayerController.Instance.isActiveAndReady)
+			return;
+
 		PlayerController.Instance.isActiveAndReady = false;
 		totalPlayerTurnsTakenThisWave++;
 

@@ -91,6 +91,7 @@ public class Rocket : CharacterAction
 								|| hit.transform.CompareTag("Player") && CompareTag("Enemy"))
 							{
 								ApplyHit(hit.transform, hit.point, hitSound);
+								Despawn();
 							}
 						}
 					}

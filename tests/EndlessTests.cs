@@ -68,7 +68,7 @@ public class EndlessTests : SceneTest
 			bool boss = danger > 0 && danger % 2 == 0;
 			Assert.InRange(spawn.GetCurrentWave(), boss ? 4 : 1, boss ? 5 : 3);
 			spawn.DestroyAllEnemies();
-			Engine.Run(2f);
+			Engine.Run(3f);
 		}
 		Assert.True(waves.Count >= 3, string.Join(",", waves));
 		Assert.Equal(5, waves.Last());

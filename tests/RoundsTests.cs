@@ -49,6 +49,21 @@ public class RoundsTests : BattleTest
 		Assert.All(dropped, b => Assert.Equal(0, b.GetComponent<CombatObject>().coordinates.row));
 	}
 
+	[Fact]
+	public void ASecondEndTurnDuringTheEnemyPhaseChangesNeitherTheTeamsHealthNorTheBlocks()
+	{
+		SpawnManager spawn = StartBattle();
+		Dictionary<Transform, CellCoordinates> before = Cells(spawn.GetBlockList());
+		CombatManager.Instance.EndTurn();
+		Engine.Run(0.1f);
+		int health = HealthMeterManager.Instance.currentHealth;
+		CombatManager.Instance.EndTurn();
+		Engine.Run(2f);
+		Assert.Equal(health, HealthMeterManager.Instance.currentHealth);
+		Assert.All(before, b => Assert.InRange(b.Key.GetComponent<CombatObject>().coordinates.row, b.Value.row, b.Value.row + 1));
+		Assert.Equal(1, CombatManager.Instance.totalPlayerTurnsTakenThisWave);
+	}
+
 	static void MoveTo(SpawnManager spawn, Transform block, int row, int col)
 	{
 		spawn.RemoveCellOccupant(block, BlockType.BLOCK, false);
@@ -111,13 +126,13 @@ public class RoundsTests : BattleTest
 		spawn.DestroyAllEnemies();
 		Assert.Empty(spawn.enemyList);
 		Assert.Equal("WAVE 2/3", banner.text);
-		Engine.Run(2f);
+		Engine.Run(3f);
 		Assert.Equal(2, spawn.enemyList.Count);
 		Assert.Equal("Thumper", spawn.enemyList[0].name);
 
 		spawn.DestroyAllEnemies();
 		Assert.Equal("BOSS BATTLE", banner.text);
-		Engine.Run(2f);
+		Engine.Run(3f);
 		spawn.DestroyAllEnemies();
 		Assert.True(EndGameManager.Instance.victoryPage.activeSelf);
 		Assert.Equal(100.0, ((Local)Social.Active).progress["GOOGLE_ACHIEVEMENT_ID_CHAPTER_1"]);

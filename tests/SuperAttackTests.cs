@@ -85,6 +85,22 @@ public class SuperAttackTests : BattleTest
 	}
 
 	[Fact]
+	public void ARocketHitsItsTargetOnceThenGoesBackToItsPool()
+	{
+		SpawnManager spawn = StartBattle();
+		CombatCharacter chosen = spawn.enemyList[1];
+		chosen.InitializeStats(null, 10000);
+		Engine.Send(chosen.gameObject, "OnMouseUpAsButton");
+		WarPod buddy = BattleTeamManager.Instance.warPods[0];
+		int health = chosen.combatData.hp;
+		Rocket rocket = Cast<Rocket>(buddy, "Rocket");
+		Engine.Run(3f);
+		Assert.Equal(health - Mathf.FloorToInt(buddy.combatData.superValue), chosen.combatData.hp);
+		Assert.False(rocket.gameObject.activeSelf);
+		Assert.Equal(rocket.transform, PoolManager.Pools["Attacks"].Spawn("Rocket", Vector3.zero, Quaternion.identity));
+	}
+
+	[Fact]
 	public void ARocketSwarmFiresHomingRocketsThatHitAndStopsWhenTheEnemiesAreCleared()
 	{
 		SpawnManager spawn = StartBattle();
@@ -96,9 +112,8 @@ public class SuperAttackTests : BattleTest
 		Engine.Run(0.35f);
 		Assert.Equal(4, Rockets(attacks).Length);
 		Engine.Run(3f);
-		Assert.Equal(10, Rockets(attacks).Length);
+		Assert.Equal(200000 - 10 * Mathf.FloorToInt(buddy.combatData.superValue), Health(spawn.enemyList).Sum());
 		Assert.False(swarm.gameObject.activeSelf);
-		Assert.True(Health(spawn.enemyList).Sum() < 200000 - 6 * 10);
 
 		swarm = Cast<RocketSwarm>(buddy, "RocketSwarm");
 		Engine.Run(0.25f);
