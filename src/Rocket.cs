@@ -63,7 +63,8 @@ public class Rocket : CharacterAction
 		// flies.
 		rotSpeed += Time.deltaTime * 6f;
 
-		// The rocket despawns if the list is empty or the locked target is gone or inactive.
+		// The rocket despawns once it hits, or if the list is empty or the locked target is gone or
+		// inactive.
 		if (combatTarget.Count > 0)
 		{
 			if (combatTarget[targetIndex] != null)
