@@ -23,7 +23,7 @@ public class DropdownLocalizer : MonoBehaviour
         dropdown.options[8].text = UIDB.Instance.GetRow(UIDB.rowIds.Medic).GetStringDataByIndex(GameManager.language).ToUpper();
         dropdown.options[9].text = UIDB.Instance.GetRow(UIDB.rowIds.Quantity).GetStringDataByIndex(GameManager.language).ToUpper();
         dropdown.options[10].text = UIDB.Instance.GetRow(UIDB.rowIds.Rarity).GetStringDataByIndex(GameManager.language).ToUpper();
-        // The caption is always set to the Level label, whichever option is selected.
-        dropdown.captionText.text = UIDB.Instance.GetRow(UIDB.rowIds.Level).GetStringDataByIndex(GameManager.language).ToUpper();
+        // The caption shows the selected option's label.
+        dropdown.captionText.text = dropdown.options[dropdown.value].text;
     }
 }

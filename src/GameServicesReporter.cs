@@ -32,12 +32,16 @@ public class GameServicesReporter : MonoBehaviour
     
     void OnEnable()
     {
-        // This is reset to GOOGLE on every enable, so the reports below send the Google
-        // achievement IDs.
-        platform = Platform.GOOGLE;
+        // On an iOS device the reports below send the Game Center IDs; elsewhere the Google ones.
+        platform = Application.platform == RuntimePlatform.IPhonePlayer ? Platform.IOS : Platform.GOOGLE;
             
         // Subscription waits one second, so events raised before then are not seen.
         Invoke(nameof(SubscribeToEvents), 1);
+    }
+
+    void OnDisable()
+    {
+        UnsubscribeToEvents();
     }
 
     private void SubscribeToEvents()

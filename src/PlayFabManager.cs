@@ -47,6 +47,7 @@ public class PlayFabManager : MonoBehaviour {
             _instance = this;
         if (_instance != this)
             Destroy(gameObject);
+        isEditor = Application.isEditor;
     }
 
     // Use this for initialization

@@ -267,6 +267,9 @@ public class SpawnManager : MonoBehaviour
     /// </summary>
     void InitializeBossQueue()
     {
+        // Filled and shuffled once per battle, so the bosses come round in that order.
+        if (bossQueue.Count > 0)
+            return;
         // Add Boss waves into queue
         for (int i = 0; i < SpecialEventManager.Instance.eventData.dominationBossCount; i++)
         {
@@ -429,11 +432,11 @@ public class SpawnManager : MonoBehaviour
                     }
                     break;
                 case BlockType.BLOCK:
-                    randomCoord.row = Random.Range(0, 8);
+                    randomCoord.row = Random.Range(0, 6);
                     randomCoord.col = Random.Range(0, 7);
                     break;
                 case BlockType.SPECIAL:
-                    randomCoord.row = Random.Range(0, 8);
+                    randomCoord.row = Random.Range(0, 6);
                     randomCoord.col = Random.Range(0, 7);
                     break;
                 default:
@@ -552,7 +555,7 @@ public class SpawnManager : MonoBehaviour
             if (cellOccupancy[destination.row, destination.col] != null)
             {
                 cellIsAvailable = false;
-                break;
+                continue;
             }
 
         } while (cellIsAvailable == false && attempts < 20);

@@ -101,7 +101,7 @@ public class StaminaManager : MonoBehaviour
                 // Below max, the new event time is set back by leftOver so partial progress
                 // carries over: 750 s elapsed at 300 per gain gives 2 gains and the next one 150 s
                 // later. At max nothing is carried.
-                if (PlayerDataManager.Instance.GetPlayerStamina() < GameSettings.maxStamina)
+                if (PlayerDataManager.Instance.GetPlayerStamina() < PlayerDataManager.Instance.GetPlayerMaxStamina())
                 {
                     newLastEvent = newLastEvent.Subtract(TimeSpan.FromSeconds(leftOver));
                 }

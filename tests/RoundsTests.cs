@@ -106,6 +106,24 @@ public class RoundsTests : BattleTest
 	}
 
 	[Fact]
+	public void OnAFullGridANewBlockTakesTheCellOfAPieceItDespawns()
+	{
+		SpawnManager spawn = StartBattle();
+		for (int row = 0; row < 6; row++)
+			for (int col = 0; col < 7; col++)
+				if (spawn.GetCellAvailability(row, col))
+					spawn.AddCellOccupant(spawn.Spawn(SpawnType.Shotty, BlockType.ENEMY), new CellCoordinates { row = row, col = col }, new GridSize(1, 1), BlockType.ENEMY, true);
+		Random.InitState(1);
+		for (int i = 0; i < 10; i++)
+		{
+			CellCoordinates cell = spawn.GetRandomAvailableCell(new GridSize(1, 1), BlockType.BLOCK);
+			Assert.InRange(cell.row, 0, 5);
+			Assert.True(spawn.GetCellAvailability(cell.row, cell.col));
+			spawn.AddCellOccupant(spawn.Spawn(SpawnType.Shotty, BlockType.ENEMY), cell, new GridSize(1, 1), BlockType.ENEMY, true);
+		}
+	}
+
+	[Fact]
 	public void EnemiesShuffleToFreeCellsOrStay()
 	{
 		SpawnManager spawn = StartBattle();

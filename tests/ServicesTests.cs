@@ -91,4 +91,15 @@ public class ServicesTests : SceneTest
 		Assert.Equal(100.0, platform.progress["GOOGLE_ACHIEVEMENT_ID_CHAPTER_5"]);
 		Assert.Single(platform.progress);
 	}
+
+	[Fact]
+	public void OnAnIOSDeviceAChapterEndingVictoryReportsTheGameCenterAchievement()
+	{
+		Application.platform = RuntimePlatform.IPhonePlayer;
+		SceneManager.LoadScene("Preloader");
+		Engine.Run(1.1f);
+		Social.localUser.Authenticate(null);
+		PlayerActionTracker.Instance.ReportAction(PlayerAction.OnViewVictoryPage, "C0L5");
+		Assert.Equal(new[] { "completedChapter1" }, ((Local)Social.Active).progress.Keys);
+	}
 }

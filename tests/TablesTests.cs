@@ -21,6 +21,9 @@ public class TablesTests : SceneTest
 		ArtifactInfoDBRow potato = ArtifactInfoDB.Instance.GetRow("Potato");
 		Assert.EndsWith("Grants +15% Max HP.", string.Format(potato.GetStringData("English"), 15));
 		Assert.Equal(9, potato.Length);
+		Assert.Equal("スーパーパワーを3回使用する", string.Format(DailyTaskDB.Instance.GetRow(DailyTaskDB.rowIds.UseSuper).GetStringData("Japanese"), 3));
+		MissionDBRow preydator = MissionDB.Instance.GetRow(MissionDB.rowIds.Preydator);
+		Assert.Equal(new[] { "プレイデーター", "포식자" }, new[] { preydator.GetStringData("Japanese"), preydator.GetStringData("Korean") });
 	}
 
 	[Fact]

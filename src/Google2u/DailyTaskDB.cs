@@ -175,7 +175,7 @@ public sealed class DailyTaskDB : IGoogle2uDB
         this.Rows.Add ( new DailyTaskDBRow ("CheckCommunity", "Check out the community page", "コミュニティページを見る", "", "", "", "", "", "커뮤니티페이지를확인하세요.", "") );
         this.Rows.Add ( new DailyTaskDBRow ("GetTotalDamage", "Deal a total damage of {0}", "合計ダメージ{0}を与える", "", "", "", "", "", "{0}의총 피해량을 입히세요.", "") );
         this.Rows.Add ( new DailyTaskDBRow ("GetTotalDamageInOneTurn", "Deal a total damage of {0} in one turn", "1ターンで合計ダメージ{0}を与える", "", "", "", "", "", "한 턴에{0}의총 피해량을 입히세요.", "") );
-        this.Rows.Add ( new DailyTaskDBRow ("UseSuper", "Use super powers {0} times", "スーパーパワーを0回使用する", "", "", "", "", "", "슈퍼파워를{0}번사용하세요.", "") );
+        this.Rows.Add ( new DailyTaskDBRow ("UseSuper", "Use super powers {0} times", "スーパーパワーを{0}回使用する", "", "", "", "", "", "슈퍼파워를{0}번사용하세요.", "") );
         this.Rows.Add ( new DailyTaskDBRow ("PlayLevel", "Complete {0} episodes", "エピソード{0}個を完了", "", "", "", "", "", "에피소드{0}개를 완료하세요.", "") );
         this.Rows.Add ( new DailyTaskDBRow ("UseStamina", "Use {0} stamina", "スタミナを{0}個使用する", "", "", "", "", "", "스태미너{0}개를 사용하세요.", "") );
         this.Rows.Add ( new DailyTaskDBRow ("KillEnemies", "Destroy {0} enemies", "敵を{0}体破壊する", "", "", "", "", "", "적{0}명을 처치하세요.", "") );

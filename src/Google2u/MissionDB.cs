@@ -204,58 +204,58 @@ namespace Google2u
 				"MadMaximus", "Mad Maximus", "マッド・マキシマム", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "매드맥시머스", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"ANewRope", "A New Rope", "ロボットの惑星", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "로봇행성", string.Empty ) );
+				"ANewRope", "A New Rope", "新しいロープ", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "새로운 밧줄", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
 				"MetalGiant", "Metal Giant", "メタルの巨人", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "금속거인", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"PacificGrim", "Pacific Grim", "パフの帰還", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "퍼프의 귀환", string.Empty ) );
+				"PacificGrim", "Pacific Grim", "パシフィックグリム", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "퍼시픽 그림", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"Preydator", "Preydator", "新しいロープ", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "새로운 밧줄", string.Empty ) );
+				"Preydator", "Preydator", "プレイデーター", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "포식자", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"StarshipPoopers", "Starship Poopers", "ターミネーション", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "처단", string.Empty ) );
+				"StarshipPoopers", "Starship Poopers", "スターシッププーパーズ", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "스타십 푸퍼스", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"ReturnOfThePuff", "Return of the Puff", "マジョリティレポート", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "메이저리티 리포트", string.Empty ) );
+				"ReturnOfThePuff", "Return of the Puff", "パフの帰還", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "퍼프의 귀환", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"BackToThePast", "Back To The Past", "遊星からの物体Y", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "그것", string.Empty ) );
+				"BackToThePast", "Back To The Past", "過去に戻る", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "백 투더 패스트", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"Matrices", "Matrices", "プレイデーター", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "포식자", string.Empty ) );
+				"Matrices", "Matrices", "マトリシス", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "매트리스", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"Metropolice", "Metropolice", "パシフィックグリム", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "퍼시픽 그림", string.Empty ) );
+				"Metropolice", "Metropolice", "メトロポリス", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "메트로폴리스", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"PlanetOfTheRobots", "Planet of the Robots", "独立の週", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "인디펜던스 위크", string.Empty ) );
+				"PlanetOfTheRobots", "Planet of the Robots", "ロボットの惑星", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "로봇행성", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"Termination", "Termination", "第六のエレメント", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "제6원소", string.Empty ) );
+				"Termination", "Termination", "ターミネーション", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "처단", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"MajorityReport", "Majority Report", "スターシッププーパーズ", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "스타십 푸퍼스", string.Empty ) );
+				"MajorityReport", "Majority Report", "マジョリティレポート", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "메이저리티 리포트", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"TheThang", "The Thang", "スウォードウォーカー", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "소드워커", string.Empty ) );
+				"TheThang", "The Thang", "遊星からの物体Y", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "그것", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"IndependenceWeek", "Independence Week", "2020：惑星の旅", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "2020: 플래닛 트립", string.Empty ) );
+				"IndependenceWeek", "Independence Week", "独立の週", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "인디펜던스 위크", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"TheSixthElement", "The Sixth Element", "過去に戻る", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "백 투더 패스트", string.Empty ) );
+				"TheSixthElement", "The Sixth Element", "第六のエレメント", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "제6원소", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"SwordWalker", "Sword Walker", "マトリシス", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "매트리스", string.Empty ) );
+				"SwordWalker", "Sword Walker", "スウォードウォーカー", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "소드워커", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"PlanetTrip", "2020: Planet Trip", "パフが静止する日", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "퍼프가 멈추는날", string.Empty ) );
+				"PlanetTrip", "2020: Planet Trip", "2020：惑星の旅", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "2020: 플래닛 트립", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
-				"TheDayThePuffStoodStill", "The Day the Puffs Stood Still", "メトロポリス", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "메트로폴리스", string.Empty ) );
+				"TheDayThePuffStoodStill", "The Day the Puffs Stood Still", "パフが静止する日", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "퍼프가 멈추는날", string.Empty ) );
 			
 			Rows.Add( new MissionDBRow(
 				"AnAbyss", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty ) );

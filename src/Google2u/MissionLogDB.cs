@@ -191,7 +191,7 @@ namespace Google2u
 			Rows.Add (new MissionLogDBRow ("JetpackFailed", "{0}'s jetpack malfunctioned", "{0}のジェットパックに不具合が発生", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "{0}제트팩이 고장났습니다.", string.Empty));
 			Rows.Add (new MissionLogDBRow ("ZorgonLeeches", "{0} was attacked by Zorgon leeches", "{0} はゾルゴンのヒルに攻撃された", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "{0} 조르곤거머리들의공격을 받았습니다.", string.Empty));
 			Rows.Add (new MissionLogDBRow ("Backflip", "{0} failed a cool backflip", "{0} はバック転に失敗した", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "{0} 멋진 공중제비에실패했습니다.", string.Empty));
-			Rows.Add (new MissionLogDBRow ("ComboFail", "{0} and {0} failed a combo attack", "{0} と{0}はコンボ攻撃で失敗した", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "{0} 그리고{0}이(가) 콤보 공격에 실패했습니다.", string.Empty));
+			Rows.Add (new MissionLogDBRow ("ComboFail", "{0} and {1} failed a combo attack", "{0} と{1}はコンボ攻撃で失敗した", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "{0} 그리고{1}이(가) 콤보 공격에 실패했습니다.", string.Empty));
 			Rows.Add (new MissionLogDBRow ("SabotagePod", "{0}'s pod was sabotaged", "{0}のポッドが工作された", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "{0}포드가파괴당했습니다.", string.Empty));
 			Rows.Add (new MissionLogDBRow ("LostHealthPack", "{0} lost a health pack", "{0} は体力パックを失った", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "{0} 체력 팩을 잃었습니다.", string.Empty));
 			Rows.Add (new MissionLogDBRow ("SuperMiss", "{0}'s super attack missed", "{0}のスーパー攻撃が外れた", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "{0}슈퍼 공격이 빗나갔습니다.", string.Empty));

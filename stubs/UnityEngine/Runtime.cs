@@ -84,6 +84,12 @@ namespace UnityEngine
 		ReachableViaLocalAreaNetwork
 	}
 
+	public enum RuntimePlatform
+	{
+		Android,
+		IPhonePlayer
+	}
+
 	public class Application
 	{
 		public delegate void LogCallback(string condition, string stackTrace, LogType type);
@@ -92,6 +98,8 @@ namespace UnityEngine
 		/// <summary>Set by the host to play the device's connection.</summary>
 		public static NetworkReachability internetReachability { get; set; }
 		public static string identifier { get; set; }
+		/// <summary>Set by the host to play the device the game runs on (Android by default, the build's platform).</summary>
+		public static RuntimePlatform platform { get; set; }
 		public static bool isEditor { get { return false; } }
 		/// <summary>The last address OpenURL was given (there is no browser or mail client here).</summary>
 		public static string openedURL { get; private set; }
@@ -111,6 +119,7 @@ namespace UnityEngine
 		{
 			internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 			identifier = "com.example.game";
+			platform = RuntimePlatform.Android;
 			openedURL = null;
 		}
 

@@ -80,6 +80,8 @@ namespace UnityEngine.UI
 		public Text captionText { get; set; }
 		[field: SerializeField]
 		public List<OptionData> options { get; set; } = new List<OptionData>();
+		[field: SerializeField]
+		public int value { get; set; }
 	}
 
 	public class LayoutElement : UIBehaviour
