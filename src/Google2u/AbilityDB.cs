@@ -66,31 +66,31 @@ namespace Google2u
          string s = string.Empty;
          switch (index) {
             case 0:
-               s = ((object)_English).ToString();
+               s = _English.ToString();
                break;
             case 1:
-               s = ((object)_Japanese).ToString();
+               s = _Japanese.ToString();
                break;
             case 2:
-               s = ((object)_German).ToString();
+               s = _German.ToString();
                break;
             case 3:
-               s = ((object)_Spanish).ToString();
+               s = _Spanish.ToString();
                break;
             case 4:
-               s = ((object)_Chinese).ToString();
+               s = _Chinese.ToString();
                break;
             case 5:
-               s = ((object)_Italian).ToString();
+               s = _Italian.ToString();
                break;
             case 6:
-               s = ((object)_French).ToString();
+               s = _French.ToString();
                break;
             case 7:
-               s = ((object)_Korean).ToString();
+               s = _Korean.ToString();
                break;
             case 8:
-               s = ((object)_Portuguese).ToString();
+               s = _Portuguese.ToString();
                break;
          }
          return s;
@@ -106,31 +106,31 @@ namespace Google2u
          string s = string.Empty;
          switch (colID) {
             case "English":
-               s = ((object)_English).ToString();
+               s = _English.ToString();
                break;
             case "Japanese":
-               s = ((object)_Japanese).ToString();
+               s = _Japanese.ToString();
                break;
             case "German":
-               s = ((object)_German).ToString();
+               s = _German.ToString();
                break;
             case "Spanish":
-               s = ((object)_Spanish).ToString();
+               s = _Spanish.ToString();
                break;
             case "Chinese":
-               s = ((object)_Chinese).ToString();
+               s = _Chinese.ToString();
                break;
             case "Italian":
-               s = ((object)_Italian).ToString();
+               s = _Italian.ToString();
                break;
             case "French":
-               s = ((object)_French).ToString();
+               s = _French.ToString();
                break;
             case "Korean":
-               s = ((object)_Korean).ToString();
+               s = _Korean.ToString();
                break;
             case "Portuguese":
-               s = ((object)_Portuguese).ToString();
+               s = _Portuguese.ToString();
                break;
          }
          return s;
@@ -142,15 +142,15 @@ namespace Google2u
       public override string ToString()
       {
          string s = string.Empty;
-         s += "{English : " + ((object)_English).ToString() + "} ";
-         s += "{Japanese : " + ((object)_Japanese).ToString() + "} ";
-         s += "{German : " + ((object)_German).ToString() + "} ";
-         s += "{Spanish : " + ((object)_Spanish).ToString() + "} ";
-         s += "{Chinese : " + ((object)_Chinese).ToString() + "} ";
-         s += "{Italian : " + ((object)_Italian).ToString() + "} ";
-         s += "{French : " + ((object)_French).ToString() + "} ";
-         s += "{Korean : " + ((object)_Korean).ToString() + "} ";
-         s += "{Portuguese : " + ((object)_Portuguese).ToString() + "} ";
+         s += "{English : " + _English.ToString() + "} ";
+         s += "{Japanese : " + _Japanese.ToString() + "} ";
+         s += "{German : " + _German.ToString() + "} ";
+         s += "{Spanish : " + _Spanish.ToString() + "} ";
+         s += "{Chinese : " + _Chinese.ToString() + "} ";
+         s += "{Italian : " + _Italian.ToString() + "} ";
+         s += "{French : " + _French.ToString() + "} ";
+         s += "{Korean : " + _Korean.ToString() + "} ";
+         s += "{Portuguese : " + _Portuguese.ToString() + "} ";
          return s;
       }
    }
