@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Google2u;
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
@@ -18,7 +17,6 @@ public class GameServicesReporter : MonoBehaviour
     public static GameServicesReporter Instance { get { return _instance; } }
     
     private Platform platform;
-    private static Dictionary<string,int> nu;
     
     private void Awake()
     {

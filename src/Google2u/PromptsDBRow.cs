@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 
 namespace Google2u
@@ -12,8 +11,6 @@ namespace Google2u
 	[Serializable]
 	public class PromptsDBRow : IGoogle2uRow
 	{
-
-		private static Dictionary<string, int> qr;
 
 
 		public string _English;
