@@ -27,9 +27,9 @@ public class HeroCard : MonoBehaviour
 	/// <summary>
 	/// Shows or hides the card's details; the drag card shows none.
 	/// </summary>
-	public void SetCardDisplay(bool flag)
+	public void SetCardDisplay(bool isVisible)
 	{
-		details.SetActive(flag);
+		details.SetActive(isVisible);
 	}
 
 	/// <summary>

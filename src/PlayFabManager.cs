@@ -122,8 +122,8 @@ public class PlayFabManager : MonoBehaviour {
                 },
                 result => {
                     HandleLoginResult(initLogin, result.PlayFabId, LoginCallback);
-                }, errorCallback => {
-                    HandleLoginError(errorCallback.ErrorMessage, LoginCallback);
+                }, error => {
+                    HandleLoginError(error.ErrorMessage, LoginCallback);
                 });
             }
             else if (loginType == LoginType.KTPlay)
@@ -137,8 +137,8 @@ public class PlayFabManager : MonoBehaviour {
                 result => {
                     KTPlayManager.Instance.SaveKTPlayIdOnDevice(userID);
                     HandleLoginResult(initLogin, result.PlayFabId, LoginCallback);
-                }, errorCallback => {
-                    HandleLoginError(errorCallback.ErrorMessage, LoginCallback);
+                }, error => {
+                    HandleLoginError(error.ErrorMessage, LoginCallback);
                 });
             }
             else if (loginType == LoginType.Device)
@@ -151,8 +151,8 @@ public class PlayFabManager : MonoBehaviour {
                 },
                 result => {
                     HandleLoginResult(initLogin, result.PlayFabId, LoginCallback);
-                }, errorCallback => {
-                    HandleLoginError(errorCallback.ErrorMessage, LoginCallback);
+                }, error => {
+                    HandleLoginError(error.ErrorMessage, LoginCallback);
                 });
             }
         }
@@ -235,9 +235,9 @@ public class PlayFabManager : MonoBehaviour {
                 PlayFabId = playerID,
                 ProfileConstraints = null
             },
-            obj => {
-                displayName = obj.PlayerProfile.DisplayName;
-            }, obj => {
+            result => {
+                displayName = result.PlayerProfile.DisplayName;
+            }, error => {
                 // If the profile read fails, the PlayFab id is used as the display name.
                 displayName = playerID;
             }
@@ -256,16 +256,16 @@ public class PlayFabManager : MonoBehaviour {
 
                 Debug.Log("Updating PlayFab display Name");
                 PlayFabClientAPI.UpdateUserTitleDisplayName(new UpdateUserTitleDisplayNameRequest() { DisplayName = newNickname },
-                        resultCallback =>
+                        result =>
                         {
                             Debug.Log("Updated PlayFab Nickname");
                             displayName = newNickname;
                             if (Callback != null)
                                 Callback.Invoke(true);
 
-                        }, errorCallback =>
+                        }, error =>
                         {
-                            Debug.Log(errorCallback.ErrorMessage);
+                            Debug.Log(error.ErrorMessage);
                             if (Callback != null)
                                 Callback.Invoke(false);
                         });
@@ -297,13 +297,13 @@ public class PlayFabManager : MonoBehaviour {
         req.DisplayName = "PLAYER " + playerID;
 
         PlayFabClientAPI.UpdateUserTitleDisplayName(req,
-                        resultCallback =>
+                        result =>
                         {
                             Debug.Log("Updated PlayFab Nickname");
 
-                        }, errorCallback =>
+                        }, error =>
                         {
-                            Debug.Log(errorCallback.ErrorMessage);
+                            Debug.Log(error.ErrorMessage);
                         });
     }
 
@@ -411,10 +411,10 @@ public class PlayFabManager : MonoBehaviour {
         req.ForceLink = true;
 
         PlayFabClientAPI.LinkAndroidDeviceID(req,
-            obj =>{
+            result =>{
                 Debug.Log(PlayFabSettings.DeviceUniqueIdentifier + " linked to " + KTPlayManager.Instance.userId);
             },
-            obj =>
+            error =>
             {
                 Debug.Log("Could not link Device to Account");
             }
@@ -433,10 +433,10 @@ public class PlayFabManager : MonoBehaviour {
             req.ForceLink = true;
 
             PlayFabClientAPI.LinkGoogleAccount(req,
-                obj => {
+                result => {
                     Debug.Log(Social.localUser.id + " linked to " + KTPlayManager.Instance.userId);
                 },
-                obj =>
+                error =>
                 {
                     Debug.Log("Could not link Device to Account");
                 }

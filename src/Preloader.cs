@@ -51,9 +51,9 @@ public class Preloader : MonoBehaviour {
         LaunchGameAsGuest(true);
     }
 
-    void LaunchGameAsGuest(bool action)
+    void LaunchGameAsGuest(bool result)
     {
-        if (action)
+        if (result)
         {
             HideFirstTimeCanvas();
             PlayerPrefs.SetInt("InitLaunchCheck", 1);

@@ -94,12 +94,12 @@ public class PurchaseValidator : MonoBehaviour
          GeneratePlayStreamEvent = true,
       };
 
-      PlayFabClientAPI.ExecuteCloudScript(request, (ExecuteCloudScriptResult obj) =>
+      PlayFabClientAPI.ExecuteCloudScript(request, (ExecuteCloudScriptResult result) =>
       {
-         Debug.Log(obj.FunctionResult.ToString());
-      }, (PlayFabError obj) =>
+         Debug.Log(result.FunctionResult.ToString());
+      }, (PlayFabError error) =>
       {
-         ShowErrorAndQuit(obj.ErrorMessage);
+         ShowErrorAndQuit(error.ErrorMessage);
       });
    }
 
@@ -145,14 +145,14 @@ public class PurchaseValidator : MonoBehaviour
                   PurchasePrice = (uint)(p.metadata.localizedPrice * 100),
                   ReceiptJson = purchase.PayloadData.json,
                   Signature = purchase.PayloadData.signature
-               }, (ValidateGooglePlayPurchaseResult obj) =>
+               }, (ValidateGooglePlayPurchaseResult validation) =>
                {
                   Debug.Log("Validation successful!");
                   AnalyticsManager.Instance.UpdateStatistics("DailySpender", 1);
                   OnValidateCallback(true);
-               }, (PlayFabError obj) =>
+               }, (PlayFabError error) =>
                {
-                  Debug.Log("Validation failed: " + obj.ErrorMessage);
+                  Debug.Log("Validation failed: " + error.ErrorMessage);
                   OnValidateCallback(false);
                });
             } else {

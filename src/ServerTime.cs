@@ -13,7 +13,7 @@ public class ServerTime : MonoBehaviour
     public DateTime now { get { return time; } }
     public Coroutine timeRoutine;
     WaitForSeconds delay = new WaitForSeconds(1f);
-    TimeSpan seconds = new TimeSpan(0,0,0,1);
+    TimeSpan oneSecond = new TimeSpan(0,0,0,1);
 
     static ServerTime _instance;
     public static ServerTime Instance { get { return _instance;} }
@@ -35,13 +35,13 @@ public class ServerTime : MonoBehaviour
     {
         if(focus)
         {
-            RequestServerTime(obj =>
+            RequestServerTime(serverTime =>
             {
                 // A default DateTime marks failure; on the PlayFab error path time has already
                 // been reset.
-                if(obj!= new DateTime())
+                if(serverTime!= new DateTime())
                 {
-                    time = obj;
+                    time = serverTime;
                 }
                 else
                 {
@@ -55,27 +55,27 @@ public class ServerTime : MonoBehaviour
     /// Calls back on every path. Offline or not logged in, time is left unchanged and the callback
     /// gets a default DateTime.
     /// </summary>
-    public void RequestServerTime(Action<DateTime> dateTime)
+    public void RequestServerTime(Action<DateTime> callback)
     {
         if(PlayFabManager.loggedIn && Application.internetReachability != NetworkReachability.NotReachable)
         {
-            PlayFabClientAPI.GetTime(new GetTimeRequest(), (obj) =>
+            PlayFabClientAPI.GetTime(new GetTimeRequest(), (result) =>
             {
-                Debug.Log("<color=cyan>Server Time: </color>" + obj.Time.ToString());
-                time = obj.Time;
+                Debug.Log("<color=cyan>Server Time: </color>" + result.Time.ToString());
+                time = result.Time;
                 StartTimeRoutine();
-                dateTime(obj.Time);
-            }, (obj) =>
+                callback(result.Time);
+            }, (error) =>
             {
                 Debug.LogWarning("<color=red>Could not get ServerTime</color>");
                 time = new DateTime();
                 StopTimeRoutine();
-                dateTime(new DateTime());
+                callback(new DateTime());
             }, null);
         }
         else
         {
-            dateTime(new DateTime());
+            callback(new DateTime());
         }
     }
 
@@ -107,7 +107,7 @@ public class ServerTime : MonoBehaviour
         while(true)
         {
             yield return delay;
-            time = time.Add(seconds);
+            time = time.Add(oneSecond);
         }
     }
 }

@@ -629,12 +629,12 @@ public class SpawnManager : MonoBehaviour
     /// to 0. More live pieces of one type than the pool holds will reuse a piece already on the
     /// grid.
     /// </summary>
-    public Transform Spawn(SpawnType obj, BlockType type)
+    public Transform Spawn(SpawnType spawnType, BlockType type)
     {
-        poolIndexer[obj]++;
-        poolIndexer[obj] %= pool[obj].Count;
+        poolIndexer[spawnType]++;
+        poolIndexer[spawnType] %= pool[spawnType].Count;
 
-        Transform t = pool[obj][poolIndexer[obj]].transform;
+        Transform t = pool[spawnType][poolIndexer[spawnType]].transform;
         t.gameObject.SetActive(true);
 
         return t;
