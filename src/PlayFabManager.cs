@@ -218,9 +218,8 @@ public class PlayFabManager : MonoBehaviour {
     private void HandleLoginError(string message, System.Action<bool> LoginCallback = null) {
         BusyScreen.Instance.Hide();
         SetCloudState(CloudDataState.Failed);
-        string errorMessage = message;
 
-        Debug.Log(string.Format("<color=red>ERROR</color> {0}", errorMessage));
+        Debug.Log(string.Format("<color=red>ERROR</color> {0}", message));
 
         _loggedIn = false;
 

@@ -202,7 +202,7 @@ public class SpawnManager : MonoBehaviour
                 Debug.Log("Loading " + loadFilePath);
 
                 GameObject loadedObject = Resources.Load(loadFilePath) as GameObject;
-                GameObject obj = Instantiate(loadedObject) as GameObject;
+                GameObject obj = Instantiate(loadedObject);
                 obj.SetActive(false);
 
                 obj.transform.SetParent(poolParent.transform);
@@ -238,9 +238,7 @@ public class SpawnManager : MonoBehaviour
         poolParent.transform.SetParent(this.transform);
         poolParent.name = spawnType.ToString();
 
-        string loadFilePath = string.Empty;
-
-        loadFilePath = string.Format("Blocks\\{0}", levelData.specialBlockDatas[_index].specialBlock.ToString());
+        string loadFilePath = string.Format("Blocks\\{0}", levelData.specialBlockDatas[_index].specialBlock.ToString());
 
         Debug.Log("Loading " + loadFilePath);
 
@@ -250,7 +248,7 @@ public class SpawnManager : MonoBehaviour
 
         for (int j = 0; j < objectPoolCount; j++)
         {
-            GameObject obj = Instantiate(loadedObject) as GameObject;
+            GameObject obj = Instantiate(loadedObject);
             obj.SetActive(false);
 
             obj.transform.SetParent(poolParent.transform);
@@ -293,8 +291,7 @@ public class SpawnManager : MonoBehaviour
         poolParent.transform.SetParent(this.transform);
         poolParent.name = spawnType.ToString();
 
-        string loadFilePath = string.Empty;
-        loadFilePath = string.Format("Blocks\\{0}", "ShiftyBlock");
+        string loadFilePath = string.Format("Blocks\\{0}", "ShiftyBlock");
 
         Debug.Log("Loading " + loadFilePath);
 
@@ -304,7 +301,7 @@ public class SpawnManager : MonoBehaviour
 
         for (int j = 0; j < objectPoolCount; j++)
         {
-            GameObject obj = Instantiate(loadedObject) as GameObject;
+            GameObject obj = Instantiate(loadedObject);
             obj.SetActive(false);
 
             obj.transform.SetParent(poolParent.transform);
@@ -816,8 +813,7 @@ public class SpawnManager : MonoBehaviour
             return;
         }
 
-        Vector3 position = GetCellPosition(cellCoordinates);
-        t.position = position;
+        t.position = GetCellPosition(cellCoordinates);
         AddCellOccupant(t, cellCoordinates, t.GetComponent<CombatObject>().GetGridSize(), blockType, true);
 
         // levelBalancing can push the level down, but never below 1, e.g. level 2 with balancing
@@ -875,7 +871,7 @@ public class SpawnManager : MonoBehaviour
 
         // Average level of the non-dummy pods, rounded up, e.g. pod levels 4, 7 and 8 give ceil(19
         // / 3) = 7.
-        averageLevel = Mathf.CeilToInt( (float)totalLevel / (float)totalActivePods );
+        averageLevel = Mathf.CeilToInt( (float)totalLevel / totalActivePods );
         int startLevelModifier = 0;
         int startLevelConstant = SpecialEventManager.Instance.eventData.enemyStartLevel;
 
@@ -914,7 +910,7 @@ public class SpawnManager : MonoBehaviour
 
         // Same averaging and step rule as GetEndlessEnemyLevel, using the block start level and
         // block scaling.
-        averageLevel = Mathf.CeilToInt((float)totalLevel / (float)totalActivePods);
+        averageLevel = Mathf.CeilToInt((float)totalLevel / totalActivePods);
         int startLevelModifier = 0;
         int startLevelConstant = SpecialEventManager.Instance.eventData.blockStartLevel;
 
@@ -986,8 +982,7 @@ public class SpawnManager : MonoBehaviour
                             continue;
                         }
 
-                        Vector3 spawnPos = GetCellPosition(randomCellCoordinates);
-                        newSpawn.position = spawnPos;
+                        newSpawn.position = GetCellPosition(randomCellCoordinates);
                         AddCellOccupant(newSpawn, randomCellCoordinates, newSpawn.GetComponent<CombatObject>().GetGridSize(), levelData.spawnDatas[i].blockType, true);
                         newSpawn.GetComponent<CombatCharacter>().InitializeStats(null, levelData.spawnDatas[i].Level(levelData.starsAchieved));
                         yield return randomBlocksInterval;
@@ -1133,8 +1128,7 @@ public class SpawnManager : MonoBehaviour
             {
                 Transform newBlock = Spawn(type, BlockType.BLOCK);
 
-                Vector3 position = GetCellPosition(coordinates);
-                newBlock.position = position;
+                newBlock.position = GetCellPosition(coordinates);
                 AddCellOccupant(newBlock, coordinates, newBlock.GetComponent<CombatObject>().GetGridSize(), BlockType.BLOCK, true);
 
                 if (levelData.gamePlayType == GamePlayType.Endless)
@@ -1175,8 +1169,7 @@ public class SpawnManager : MonoBehaviour
             }
 
             Transform newSpawn = Spawn(SpawnType.ShiftyBlock, BlockType.BLOCK);
-            Vector3 spawnPos = GetCellPosition(randomCellCoordinates);
-            newSpawn.position = spawnPos;
+            newSpawn.position = GetCellPosition(randomCellCoordinates);
             // Registered as SHIFTY, so it goes to shiftyBlockList rather than blockList and never
             // cascades.
             AddCellOccupant(newSpawn, randomCellCoordinates, newSpawn.GetComponent<CombatObject>().GetGridSize(), BlockType.SHIFTY, true);
